@@ -164,7 +164,7 @@ namespace Quaratra
 
 
                     winuser = "";
-                    while (strUserName.Substring(strUserName.Length - 1, 1) != @"\")
+                    while (strUserName.Length > 0 && strUserName.Substring(strUserName.Length - 1, 1) != @"\")
                     {
                         winuser = strUserName.Substring(strUserName.Length - 1, 1) + winuser;
                         strUserName = strUserName.Substring(0, strUserName.Length - 1);
@@ -185,7 +185,7 @@ namespace Quaratra
 
 
                     winuser = "";
-                    while (strUserName.Substring(strUserName.Length - 1, 1) != @"\")
+                    while (strUserName.Length > 0 && strUserName.Substring(strUserName.Length - 1, 1) != @"\")
                     {
                         winuser = strUserName.Substring(strUserName.Length - 1, 1) + winuser;
                         strUserName = strUserName.Substring(0, strUserName.Length - 1);
@@ -209,7 +209,7 @@ namespace Quaratra
 
 
                     winuser = "";
-                    while (strUserName.Substring(strUserName.Length - 1, 1) != @"\")
+                    while (strUserName.Length > 0 && strUserName.Substring(strUserName.Length - 1, 1) != @"\")
                     {
                         winuser = strUserName.Substring(strUserName.Length - 1, 1) + winuser;
                         strUserName = strUserName.Substring(0, strUserName.Length - 1);
@@ -235,7 +235,7 @@ namespace Quaratra
 
 
                 winuser = "";
-                while (strUserName.Substring(strUserName.Length - 1, 1) != @"\")
+                while (strUserName.Length > 0 && strUserName.Substring(strUserName.Length - 1, 1) != @"\")
                 {
                     winuser = strUserName.Substring(strUserName.Length - 1, 1) + winuser;
                     strUserName = strUserName.Substring(0, strUserName.Length - 1);
