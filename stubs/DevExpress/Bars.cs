@@ -47,7 +47,7 @@ namespace DevExpress.XtraBars
         /// <summary>Makes the control that shows this item in a group or bar.</summary>
         internal virtual Control CreateLinkControl(ToolTip tip)
         {
-            var button = new Button { AutoSize = true, MinimumSize = new Size(60, 60), FlatStyle = FlatStyle.Flat, TextImageRelation = TextImageRelation.ImageAboveText };
+            var button = new Button { Size = new Size(62, 60), Margin = new Padding(0), Padding = new Padding(0), FlatStyle = FlatStyle.Flat, TextImageRelation = TextImageRelation.ImageAboveText };
             button.FlatAppearance.BorderSize = 0;
             button.Click += (s, e) => PerformClick();
             EventHandler update = (s, e) =>
@@ -239,7 +239,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false };
-        readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+        readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
         readonly ToolTip tip = new ToolTip();
         RibbonPage selectedPage;
         bool initializing;
@@ -301,15 +301,23 @@ namespace DevExpress.XtraBars.Ribbon
 
         Control CreateGroup(RibbonPageGroup group)
         {
-            var box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Height = 100, Padding = new Padding(3, 3, 3, 3) };
-            var links = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, WrapContents = false };
+            var box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+            var links = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new Point(3, 16), WrapContents = false };
             box.Controls.Add(links);
             EventHandler fill = (s, e) =>
             {
                 box.Text = group.Text;
                 foreach (Control c in links.Controls) c.Dispose();
                 links.Controls.Clear();
-                foreach (var item in group.ItemLinks) links.Controls.Add(item.CreateLinkControl(tip));
+                FlowLayoutPanel column = null;
+                foreach (var item in group.ItemLinks)
+                {
+                    // Edit items are small items: up to three stand in one column, as in a ribbon.
+                    if (!(item is BarEditItem)) { links.Controls.Add(item.CreateLinkControl(tip)); column = null; continue; }
+                    if (column == null || column.Controls.Count == 3)
+                        links.Controls.Add(column = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false });
+                    column.Controls.Add(item.CreateLinkControl(tip));
+                }
             };
             fill(group, EventArgs.Empty);
             group.Changed += fill;
