@@ -171,7 +171,7 @@ namespace DevExpress.XtraEditors
             Properties.Changed += (s, e) => Fill();
             combo.SelectedIndexChanged += (s, e) =>
             {
-                if (!filling && combo.SelectedIndex >= 0) EditValue = ValueOf(combo.SelectedItem, Properties.ValueMember);
+                if (!filling && combo.SelectedIndex >= 0) EditValue = ((Entry)combo.SelectedItem).Value;
             };
         }
 
@@ -184,12 +184,16 @@ namespace DevExpress.XtraEditors
             return p == null ? item : p.GetValue(item);
         }
 
+        /// <summary>The field shown: DisplayMember, else the first column's field.</summary>
+        string DisplayField => !string.IsNullOrEmpty(Properties.DisplayMember) || Properties.Columns.Count == 0
+            ? Properties.DisplayMember : Properties.Columns[0].FieldName;
+
         void Fill()
         {
             filling = true;
             combo.Items.Clear();
             if (Properties.DataSource is IEnumerable list)
-                foreach (var item in list) combo.Items.Add(new Entry(ValueOf(item, Properties.ValueMember), ValueOf(item, Properties.DisplayMember)));
+                foreach (var item in list) combo.Items.Add(new Entry(ValueOf(item, Properties.ValueMember), ValueOf(item, DisplayField)));
             filling = false;
             OnEditValueChanged();
         }
@@ -418,9 +422,10 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
     {
         object dataSource;
+        string displayMember, valueMember;
         public object DataSource { get => dataSource; set { dataSource = value; OnChanged(); } }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        public string DisplayMember { get => displayMember; set { displayMember = value; OnChanged(); } }
+        public string ValueMember { get => valueMember; set { valueMember = value; OnChanged(); } }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public int DropDownRows { get; set; } = 7;
         public string NullText { get; set; }
