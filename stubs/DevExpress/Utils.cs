@@ -26,9 +26,12 @@ namespace DevExpress.Utils
 
     public class AppearanceOptions
     {
+        bool useBackColor, useForeColor;
         public bool UseFont { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get => useBackColor; set { useBackColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public bool UseForeColor { get => useForeColor; set { useForeColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>Raised when a colour is switched on or off, so what shows the appearance is redrawn.</summary>
+        internal event EventHandler Changed;
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
@@ -43,6 +46,7 @@ namespace DevExpress.Utils
     {
         Font font;
         Color backColor, foreColor;
+        public AppearanceObject() { Options.Changed += (s, e) => OnChanged(); }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Color BorderColor { get; set; }
