@@ -431,8 +431,8 @@ namespace Quaratra
             rangemax = 0;
             NewTable();
             // Program.kontlesentimer is in milliseconds and is shown in whole seconds by integer
-            // division, so 2500 shows as 2. Convert.ToInt16 throws OverflowException above 32767.
-            kontlesentimertextEdit.Text = (Convert.ToInt16(Program.kontlesentimer)/1000).ToString();
+            // division, so 2500 shows as 2.
+            kontlesentimertextEdit.Text = (Convert.ToInt32(Program.kontlesentimer)/1000).ToString();
             //Letzte Datei öffnen
 
             if (Program.datei != "")
@@ -628,7 +628,7 @@ namespace Quaratra
                 kontlesentimertextEdit.Properties.ReadOnly = true;
                 // The interval comes from Program.kontlesentimer, not from the text box. A Windows
                 // Forms timer rejects an interval below 1 with ArgumentOutOfRangeException.
-                kontlesentimer.Interval = (int)Convert.ToInt16(Program.kontlesentimer);
+                kontlesentimer.Interval = (int)Convert.ToInt32(Program.kontlesentimer);
                 pbAuslesen.Enabled = false;
                 SetzeSprache();
                 // Lets the button captions set by SetzeSprache repaint before the first read
