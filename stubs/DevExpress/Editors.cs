@@ -13,7 +13,18 @@ namespace DevExpress.XtraEditors
 {
     public enum ImageLocation { Default, MiddleCenter }
 
-    public class XtraForm : Form { }
+    public class XtraForm : Form
+    {
+        /// <summary>Mono scales a dialog's client area by its font but not always its controls: it grows to hold them.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            int w = ClientSize.Width, h = ClientSize.Height;
+            foreach (Control c in Controls)
+                if (c.Dock == DockStyle.None) { w = Math.Max(w, c.Right + 8); h = Math.Max(h, c.Bottom + 8); }
+            ClientSize = new Size(w, h);
+            base.OnLoad(e);
+        }
+    }
 
     public class XtraScrollableControl : ScrollableControl { }
 
