@@ -153,6 +153,7 @@ namespace DevExpress.XtraCharts
             double ymin = diagram.AxisY.WholeRange.Min ?? (all.Count > 0 ? all.Min(p => p.Y) : 0);
             double ymax = diagram.AxisY.WholeRange.Max ?? (all.Count > 0 ? all.Max(p => p.Y) : 1);
             if (diagram.AxisX.WholeRange.Min.HasValue) { xmin = diagram.AxisX.WholeRange.Min.Value; xmax = diagram.AxisX.WholeRange.Max.Value; }
+            else { double margin = (xmax - xmin) * 0.05; xmin -= margin; xmax += margin; }
             if (xmax <= xmin) { xmin -= 0.5; xmax += 0.5; }
             if (ymax <= ymin) { ymin -= 0.5; ymax += 0.5; }
 
