@@ -588,7 +588,7 @@ namespace Quaratra
 
 					// ID is the position in the file, not a stored value. The rows are numbered 0
 					// to maxid again on every load.
-					table.Rows.Add(null, ix, x, y, time, bem, dos, tit);
+					table.Rows.Add(null, ix, x, y, time != "" ? time : null, bem, dos, tit);
 					
 				}
 				
