@@ -53,6 +53,11 @@ namespace DevExpress.XtraBars
             EventHandler update = (s, e) =>
             {
                 button.Text = Caption;
+                // As wide as the caption's longest word, so captions break between words only.
+                int word = 0;
+                foreach (var w in Caption.Replace("&", "").Split(' ', '-'))
+                    word = Math.Max(word, TextRenderer.MeasureText(w, button.Font).Width);
+                button.Width = Math.Max(36, word + 2);
                 button.Enabled = Enabled;
                 button.Image = LargeGlyph ?? Glyph;
                 tip.SetToolTip(button, Hint);
@@ -102,7 +107,7 @@ namespace DevExpress.XtraBars
 
         internal override Control CreateLinkControl(ToolTip tip)
         {
-            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(2) };
+            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
             var label = new Label { AutoSize = true, Padding = new Padding(0, 4, 0, 0) };
             var box = new TextBox { ReadOnly = true, Width = EditWidth };
             panel.Controls.Add(label);
@@ -238,8 +243,8 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The ribbon: a row of page tabs above the selected page's groups of item links.</summary>
     public class RibbonControl : Control, ISupportInitialize
     {
-        readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false };
-        readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 22, WrapContents = false };
+        readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Font = new Font("Tahoma", 8.25f) };
         readonly ToolTip tip = new ToolTip();
         RibbonPage selectedPage;
         bool initializing;
@@ -247,7 +252,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Dock = DockStyle.Top;
-            Height = 130;
+            Height = 160;
             Controls.Add(groups);
             Controls.Add(tabs);
             Pages = new RibbonPageCollection(this);
@@ -301,12 +306,13 @@ namespace DevExpress.XtraBars.Ribbon
 
         Control CreateGroup(RibbonPageGroup group)
         {
-            var box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-            var links = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new Point(3, 16), WrapContents = false };
+            var box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(1), Padding = new Padding(0) };
+            var links = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new Point(1, 16), WrapContents = false };
             box.Controls.Add(links);
             EventHandler fill = (s, e) =>
             {
                 box.Text = group.Text;
+                box.MinimumSize = new Size(TextRenderer.MeasureText(group.Text, box.Font).Width + 12, 0);
                 foreach (Control c in links.Controls) c.Dispose();
                 links.Controls.Clear();
                 FlowLayoutPanel column = null;
