@@ -82,11 +82,10 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    /// <summary>Images of an image collection; key names may be set before the images are loaded.</summary>
+    /// <summary>Images of an image collection; the stand-in has no art, so key names are not kept.</summary>
     public class Images : System.Collections.Generic.List<Image>
     {
-        readonly System.Collections.Generic.Dictionary<int, string> keys = new System.Collections.Generic.Dictionary<int, string>();
-        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public void SetKeyName(int index, string name) { }
     }
 
     public class ImageCollection : Component, ISupportInitialize
