@@ -80,10 +80,11 @@ namespace Quaratra.Dialoge
 
         private void lizenzXtraForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Ohne angenommenen Schlüssel gilt die Lizenz als abgelehnt.
+            // Ohne angenommenen Schlüssel gilt die Lizenz als abgelehnt, auch beim Schließen über das Fenster.
             if (DialogResult != DialogResult.OK)
             {
                 Program.license = "X";
+                DialogResult = DialogResult.Abort;
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Messreihe.Tests
         }
 
         [Fact]
-        public void LicenceDialogRefusesAWrongKeyAndCancelEndsTheProgram()
+        public void LicenceDialogRefusesAWrongKeyAndCancelOrCloseEndsTheProgram()
         {
             ResetSettings();
             var form = new MainForm();
@@ -35,6 +35,13 @@ namespace Messreihe.Tests
             Assert.Equal("X", Program.license);
             Assert.True(MainForm.bAbbruch);
             Assert.Equal("new", new XmlDocument().Also(d => d.Load("settings.xml")).DocumentElement["license"].InnerText);
+            form.Dispose();
+
+            // Closed as the window's close box closes it, with no result set.
+            ResetSettings();
+            form = new MainForm();
+            new Ui().Then(f => f.Close()).Run(() => form.Show());
+            Assert.True(MainForm.bAbbruch);
             form.Dispose();
         }
 
