@@ -443,6 +443,16 @@ namespace Quaratra
 				xachsetextEdit.Text = anzwn.InnerText;
 				anzwn = root.SelectSingleNode("yachse");
 				yachsetextEdit.Text = anzwn.InnerText;
+				anzwn = root.SelectSingleNode("titdos");
+				string tempread = anzwn.InnerText;
+				if(tempread == "TIT")
+				{
+					rbTIT.Checked = true;
+				}
+				if(tempread == "DOS")
+				{
+					rbDOS.Checked = true;
+				}
 				anzwn = root.SelectSingleNode("manuell");
 				manuell = anzwn.InnerText;
 				if(manuell == "0")
@@ -473,16 +483,6 @@ namespace Quaratra
 					{
 						cbLinien.Checked = false;	
 					}		
-				anzwn = root.SelectSingleNode("titdos");
-				string tempread = anzwn.InnerText;
-				if(tempread == "TIT")
-				{
-					rbTIT.Checked = true;
-				}
-				if(tempread == "DOS")
-				{
-					rbDOS.Checked = true;
-				}
 				
 				// Tabellenstruktur erstellen
 				anzwn = root.SelectSingleNode("maxid");

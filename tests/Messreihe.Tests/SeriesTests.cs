@@ -194,13 +194,19 @@ namespace Messreihe.Tests
         {
             var form = ShowMainForm(sprache);
             Open(form, Sample());
+            // An automatic series with DOS as X, as a new series with DOS chosen has it.
+            Click(form, "rbDOS");
+            MainForm.bAutomatik = true;
             Field<CheckEdit>(form, "cbUhrzeit").Checked = false;
             AddRow(form, "BEM", "a < b & c");
             string before = Rows(form), saved = Fresh("roundtrip.tit");
             new Ui().Then(Pick(saved)).Run(() => Press(form, "iSave"));
-            Open(form, saved);
+            Click(form, "rbTIT");
+            new Ui().Then(DialogResult.No).Then(Pick(saved)).Run(() => Press(form, "iOpen"));
             Assert.Equal(before, Rows(form));
             Assert.Equal("Blindprobe", Field<TextEdit>(form, "infomemoEdit").Text);
+            Assert.True(MainForm.bAutomatik);
+            Assert.True(Field<RadioButton>(form, "rbDOS").Checked);
             form.Dispose();
         }
 
