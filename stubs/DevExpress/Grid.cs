@@ -132,11 +132,12 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>A column of the view over the data source's field FieldName. Visible columns stand in VisibleIndex order;
-    /// a column made visible through Visible goes to the end.</summary>
+    /// a column hidden through Visible keeps its place and comes back there; one never shown goes to the end.</summary>
     public class GridColumn
     {
         ColumnView view;
         int visibleIndex = -1;
+        internal bool shown;
         string caption = "";
         ColumnSortOrder sortOrder;
 
@@ -145,16 +146,27 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string FieldName { get; set; } = "";
         public string Caption { get => caption; set { caption = value ?? ""; view?.LayoutChanged(); } }
-        public bool Visible { get => VisibleIndex >= 0; set { if (value != Visible) VisibleIndex = value ? int.MaxValue : -1; } }
+        public bool Visible
+        {
+            get => VisibleIndex >= 0;
+            set
+            {
+                if (value == Visible) return;
+                if (view == null || !view.Placed.Contains(this)) { VisibleIndex = value ? int.MaxValue : -1; return; }
+                shown = value;
+                view.LayoutChanged();
+            }
+        }
         public int VisibleIndex
         {
             get => view != null ? view.Shown.IndexOf(this) : visibleIndex;
             set
             {
                 if (view == null) { visibleIndex = value; return; }
-                int old = view.Shown.IndexOf(this);
-                if (old >= 0) view.Shown.RemoveAt(old);
-                if (value >= 0) view.Shown.Insert(Math.Min(value, view.Shown.Count), this);
+                view.Placed.Remove(this);
+                shown = value >= 0;
+                var before = view.Shown;
+                if (shown) view.Placed.Insert(value < before.Count ? view.Placed.IndexOf(before[value]) : view.Placed.Count, this);
                 view.LayoutChanged();
             }
         }
@@ -241,8 +253,10 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
+        /// <summary>The columns that have a place, hidden ones through Visible included, in place order.</summary>
+        internal readonly List<GridColumn> Placed = new List<GridColumn>();
         /// <summary>The visible columns in VisibleIndex order.</summary>
-        internal readonly List<GridColumn> Shown = new List<GridColumn>();
+        internal List<GridColumn> Shown => Placed.FindAll(c => c.shown);
         internal virtual void LayoutChanged() { }
     }
 }

@@ -153,7 +153,7 @@ namespace Messreihe.Tests
             var row = sheet.GetRow(1);
             Assert.Equal(new object[] { 10.5, new DateTime(2024, 1, 1, 10, 0, 0), "erste", 10.25 },
                 new object[] { row.GetCell(1).NumericCellValue, row.GetCell(3).DateCellValue, row.GetCell(4).StringCellValue, row.GetCell(5).NumericCellValue });
-            Assert.True(View(form).Columns["DEL"].Visible);
+            Assert.Equal(0, View(form).Columns["DEL"].VisibleIndex);
             for (int i = 0; i < 50 && File.ReadAllLines(log).Length < 2; i++) Thread.Sleep(100);
             Assert.Equal("Excel stand-in: workbook " + book + " (read-only)", File.ReadAllLines(log)[1]);
             form.Dispose();
