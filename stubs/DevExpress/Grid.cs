@@ -322,7 +322,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         readonly DevExpress.XtraEditors.BaseEdit editor = new DevExpress.XtraEditors.BaseEdit();
         DataGridView grid;
 
-        public List<GridColumn> VisibleColumns => Shown.ToList();
+        public List<GridColumn> VisibleColumns => Shown;
         public GridColumn FocusedColumn { get => focusedColumn; set { focusedColumn = value; ShowFocus(); } }
         public int RowCount => DataRowCount;
         public int DataRowCount => rows == null ? 0 : rows.Count - (newRow != null ? 1 : 0);
@@ -610,7 +610,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 grid.Rows.Clear();
                 grid.Columns.Clear();
-                foreach (var c in Shown)
+                var shown = Shown;
+                foreach (var c in shown)
                 {
                     bool button = c.ColumnEdit is RepositoryItemButtonEdit && !(c.ColumnEdit is RepositoryItemTimeEdit);
                     DataGridViewColumn column = button ? new DataGridViewButtonColumn { Text = "X", UseColumnTextForButtonValue = true } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
@@ -628,11 +629,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 for (int i = 0; i < rows.Count; i++)
                 {
                     int handle = HandleAt(i);
-                    grid.Rows.Add(Shown.Select(c => (object)DisplayText(handle, c)).ToArray());
+                    grid.Rows.Add(shown.Select(c => (object)DisplayText(handle, c)).ToArray());
                 }
                 if (NewItemRowShown)
                 {
-                    int i = grid.Rows.Add(Shown.Select(c => (object)DisplayText(c, DBNull.Value, GridControl.InvalidRowHandle)).ToArray());
+                    int i = grid.Rows.Add(shown.Select(c => (object)DisplayText(c, DBNull.Value, GridControl.InvalidRowHandle)).ToArray());
                     grid.Rows[i].DefaultCellStyle.BackColor = Color.FromArgb(245, 245, 235);
                 }
                 ShowFocus();
