@@ -658,20 +658,20 @@ namespace Quaratra
 
                 // Every exchange opens a new port built from the Program settings and closes it
                 // before returning, so no port stays open between calls.
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-                
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+                
                     _serialPort.Open();
 
                     cmd = "P#";
@@ -755,21 +755,21 @@ namespace Quaratra
                 bTitrex = true;
                 SetzeStatus("");
 
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-                
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+                
+
                     _serialPort.Open();
 
                     cmd = "P#";
@@ -830,20 +830,20 @@ namespace Quaratra
             {
                 bTitrex = true;
 
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-                
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+                
                     _serialPort.Open();
 
                     cmd = "O#";
@@ -886,20 +886,20 @@ namespace Quaratra
             {
                 bTitrex = true;
 
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-                
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+                
                     _serialPort.Open();
 
                     cmd = "NY#";
@@ -942,21 +942,21 @@ namespace Quaratra
                 // Cleared before the exchange, so that after a failure the value is empty rather
                 // than left over from an earlier read.
                 Program.bsekvalue = "";
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+
+
                     _serialPort.Open();
 
                     cmd = "G#";
@@ -1012,21 +1012,21 @@ namespace Quaratra
             {
                 bTitrex = true;
 
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-               
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+               
+
                     _serialPort.Open();
 
                     cmd = "HY#";
@@ -1070,21 +1070,21 @@ namespace Quaratra
                 // Cleared before the exchange for the same reason as bsekvalue: a failed read
                 // leaves it empty.
                 Program.calsekvalue = "";
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+
+
                     _serialPort.Open();
 
                     cmd = "J#";

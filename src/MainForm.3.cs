@@ -34,21 +34,21 @@ namespace Quaratra
             if (!bTitrex)
             {
                 bTitrex = true;
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                // Writes use a fixed 2000 ms, while the read commands use the configured timeouts.
-                _serialPort.ReadTimeout = Convert.ToInt32("2000");
-                _serialPort.WriteTimeout = Convert.ToInt32("2000");
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    // Writes use a fixed 2000 ms, while the read commands use the configured timeouts.
+                    _serialPort.ReadTimeout = Convert.ToInt32("2000");
+                    _serialPort.WriteTimeout = Convert.ToInt32("2000");
+
                     // Dots are stripped before sending. For example, "1.05" goes out as "K105"
                     // followed by the terminator.
                     calvalueDOStrennen = Program.calvaluetime.Replace(".", "");
@@ -95,20 +95,20 @@ namespace Quaratra
                 bTitrex = true;
                 // Cleared first, so it stays empty if the read fails.
                 Program.calvalue = "";
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+
                     _serialPort.Open();
                     txreceived = "E#";
                     txreceived = txreceived.Replace("#", ConvertHex("1B"));
@@ -162,20 +162,20 @@ namespace Quaratra
             if (!bTitrex)
             {
                 bTitrex = true;
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32("2000");
-                _serialPort.WriteTimeout = Convert.ToInt32("2000");
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32("2000");
+                    _serialPort.WriteTimeout = Convert.ToInt32("2000");
+
                     // Same dot stripping as the K command. For example, "1.05" is sent as "F105".
                     calvalueDOStrennen = Program.calvalue.Replace(".", "");
 
@@ -224,20 +224,20 @@ namespace Quaratra
             {
                 Cursor.Current = Cursors.WaitCursor;
                 bTitrex = true;
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+
                     _serialPort.Open();
                     txreceived = "M#";
                     txreceived = txreceived.Replace("#", ConvertHex("1B"));
@@ -264,10 +264,10 @@ namespace Quaratra
                     // 5\r" and "0123 0456\r" become "mMEM 5;0123 0456;".
                     txall = txall.Replace("\n", "");
                     txall = txall.Replace("\r", ";");
-                    // Removes the last two characters before splitting. If nothing arrived, txall
-                    // is empty, Substring throws, and the outer catch shows the message in the
-                    // status bar.
-                    txall = txall.Substring(0, txall.Length - 2);
+                    // Removes the trailing ';' before splitting. If nothing arrived, txall is
+                    // empty, the header check below throws, and the outer catch shows the message
+                    // in the status bar.
+                    txall = txall.TrimEnd(';');
 
                     double txvalue;
                     double tyvalue;
@@ -365,20 +365,20 @@ namespace Quaratra
             {
                 Cursor.Current = Cursors.WaitCursor;
                 bTitrex = true;
-                _serialPort = new SerialPort();
-                _serialPort.PortName = Program.comport;
-                _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
-                _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
-                _serialPort.DataBits = Convert.ToInt32(Program.databit);
-                _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
-                _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
-                _serialPort.DtrEnable = true;
-                _serialPort.RtsEnable = true;
-                _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
-                _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
-
                 try
                 {
+                    _serialPort = new SerialPort();
+                    _serialPort.PortName = Program.comport;
+                    _serialPort.BaudRate = Convert.ToInt32(Program.baudrate);
+                    _serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), Program.paritaet);
+                    _serialPort.DataBits = Convert.ToInt32(Program.databit);
+                    _serialPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), Program.stopbit);
+                    _serialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), Program.handshake);
+                    _serialPort.DtrEnable = true;
+                    _serialPort.RtsEnable = true;
+                    _serialPort.ReadTimeout = Convert.ToInt32(Program.readtimeout);
+                    _serialPort.WriteTimeout = Convert.ToInt32(Program.writetimeout);
+
                     _serialPort.Open();
                     txreceived = "M#";
                     txreceived = txreceived.Replace("#", ConvertHex("1B"));
@@ -403,7 +403,7 @@ namespace Quaratra
                     messagelesen = txall;
                     txall = txall.Replace("\n", "");
                     txall = txall.Replace("\r", ";");
-                    txall = txall.Substring(0, txall.Length - 2);
+                    txall = txall.TrimEnd(';');
 
                     double txvalue;
                     double tyvalue;

@@ -261,6 +261,12 @@ namespace Quaratra
 			varstunden = Convert.ToDouble(zeit) / 60 / 60;
 			varstundengerundet = Math.Floor(Convert.ToDouble(zeit) / 60 / 60);
 			varsektrest = Math.Round((varstunden - varstundengerundet) * 60);
+			// Rounding can reach 60, e.g. 7199 s; the minutes then carry into the hours.
+			if (varsektrest == 60)
+			{
+				varstundengerundet = varstundengerundet + 1;
+				varsektrest = 0;
+			}
 			if (Program.sprache == "DE")
 			{
 				anzeigezeit = varstundengerundet.ToString("####0") + " Std. " + varsektrest.ToString("#0") + " Min.";
@@ -307,7 +313,7 @@ namespace Quaratra
 			varstundengerundet = Math.Floor(Convert.ToDouble(gzeit) / 60 / 60);
 			varsektrest = Math.Round((varstunden - varstundengerundet) * 60);
 			// Rounding can reach 60, e.g. 7199 s gives 1 h and 59.98 min. This clamps the minutes
-			// to 59 instead of carrying them into the hours. GetSTD does no such clamp.
+			// to 59 instead of carrying them into the hours, as GetSTD does.
 			if (varsektrest == 60)
 			{
 				varsektrest = 59;	
@@ -502,6 +508,7 @@ namespace Quaratra
 				
 				miny = 0;
 				maxy = 0;
+				bool bErsterWert = true;
 				
 				// Tabellenwerte schreiben
 				for (int ix = 0; ix <= maxid; ix++)
@@ -537,11 +544,12 @@ namespace Quaratra
 					{
 						y = null;	
 					}
-					// Zero stands for "not yet set", so any y of 0 lets the next y become the
-					// minimum. A null y converts to 0 and fails every comparison.
-					if(miny == 0)
+					// The first y sets both bounds. A null y fails every comparison.
+					if(bErsterWert && y != null)
 					{
 						miny = Convert.ToDouble(y);
+						maxy = Convert.ToDouble(y);
+						bErsterWert = false;
 					}
 					if(miny > y)
 					{
@@ -845,7 +853,7 @@ namespace Quaratra
 			}
 			if(rangemin >= rangemax)
 			{
-				rangemin = intmax - 1;
+				rangemin = rangemax - 1;
 			}
 			if(rangemin < 0)
 			{

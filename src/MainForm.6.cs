@@ -34,14 +34,15 @@ namespace Quaratra {
 
             miny = 0;
             maxy = 0;
+            bool bErsterWert = true;
             foreach (DataRowView rowView in view)
             {
                 DataRow row = rowView.Row;
                 try
                 {
                     currentlad = Convert.ToDouble(row["Y"].ToString());
-                    // A miny of 0 means no value has been taken yet, so the first row sets it.
-                    if (miny == 0) miny = currentlad;
+                    // The first value sets both bounds, so a Y of 0 or all negative values count.
+                    if (bErsterWert) { miny = currentlad; maxy = currentlad; bErsterWert = false; }
                     if (miny > currentlad) miny = currentlad;
                     if (maxy < currentlad) maxy = currentlad;
                 }

@@ -600,7 +600,7 @@ namespace Quaratra
             // caption uses the ForeColor set in pbAuslesen_EnabledChanged, which is Silver when
             // the button is disabled.
             pbAuslesen.Text = string.Empty;
-            e.Graphics.DrawString(s, b.Font, drawBrush, e.ClipRectangle, strformat);
+            e.Graphics.DrawString(s, b.Font, drawBrush, b.ClientRectangle, strformat);
 
             drawBrush.Dispose();
             strformat.Dispose();

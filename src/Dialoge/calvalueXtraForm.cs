@@ -19,11 +19,11 @@ namespace Quaratra.Dialoge
             saveButton.Enabled = true;
 
             //********************CAL-Wert**********************
-            string s = Program.calvalue.Replace(".", "");
+            string s = Program.calvalue.Replace(".", "").Replace(",", "");
 
-            // The stored value has its dots stripped and is divided by 100, so it is read as
-            // hundredths: "5000" or "50.00" both show as 50. Dots are removed, not parsed, so the
-            // text must carry exactly two decimal places.
+            // The stored value has its dots or commas stripped and is divided by 100, so it is read
+            // as hundredths: "5000", "50.00" or "50,00" all show as 50. They are removed, not
+            // parsed, so the text must carry exactly two decimal places.
             cw = Convert.ToDouble(s) / (100);
             calvaluetextEdit.Text = cw.ToString();
 
@@ -82,15 +82,16 @@ namespace Quaratra.Dialoge
                 t = "Note";
             }
             // The range check is inclusive, so 40 and 60 are accepted; a warning keeps the dialog
-            // open and nothing is saved.
-            if (Convert.ToDouble(calvaluetextEdit.Text) < 40 || Convert.ToDouble(calvaluetextEdit.Text) > 60)
+            // open and nothing is saved. An empty CAL value counts as out of range, and an empty
+            // time saves nothing either.
+            if (calvaluetextEdit.Text == "" || Convert.ToDouble(calvaluetextEdit.Text) < 40 || Convert.ToDouble(calvaluetextEdit.Text) > 60)
             {
                 DialogResult result0 = MessageBox.Show(s, t,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1);
                 
             }
-            else
+            else if (caltimetextEdit.Text != "")
             {
                 // The text is stored as edited, formatted by textEdit_ParseEditValue to two
                 // decimals.

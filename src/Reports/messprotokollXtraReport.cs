@@ -211,10 +211,10 @@ namespace Quaratra.Reports {
             DataView dtv = new DataView(dtable);
             double yvalue, minvalue, maxvalue;
             
-            // Both bounds start at 0, so max never drops below 0 and min never rises above 0 after
-            // the first value. An empty table gives the range -0.5 to 0.5.
+            // The first value sets both bounds. An empty table gives the range -0.5 to 0.5.
             minvalue = 0;
             maxvalue = 0;
+            bool first = true;
             foreach (DataRowView row_loopVariable in dtv) {
                 DataRowView dataRowView = row_loopVariable;
                 DataRow dataRow = dataRowView.Row;
@@ -224,9 +224,11 @@ namespace Quaratra.Reports {
                 } catch {
                     yvalue = 0;
                 }
-                // A minimum of 0 is treated as unset and is replaced by the current value.
-                if (minvalue == 0)
+                if (first) {
                     minvalue = yvalue;
+                    maxvalue = yvalue;
+                    first = false;
+                }
                 if (minvalue > yvalue)
                     minvalue = yvalue;
                 if (maxvalue < yvalue)

@@ -66,7 +66,7 @@ def answer(cmd):
         return []
     if cmd == "M":
         stored = memory()
-        return ["mMEM %d" % len(stored)] + stored + [""]
+        return ["mMEM %d" % len(stored)] + stored
     return []
 
 

@@ -76,6 +76,15 @@ namespace Messreihe.Tests
             ui = new Ui().Then(DialogResult.OK).Then(DialogResult.Cancel).Run(() => Item(form, "iConnect").PerformClick());
             Assert.Equal(new[] { "Verbindung zu Gerät nicht möglich.\r\nBitte Einstellungen prüfen.", "Geräte-Parameter" }, ui.Shown);
             Assert.False(form.connected);
+
+            // A setting that does not parse fails the same way, and once it is mended the device connects.
+            Program.comport = device.Link;
+            Program.readtimeout = "2oo";
+            ui = new Ui().Then(DialogResult.OK).Then(f => { Find(f, "readtimeouttextEdit").Text = "100"; Click(f, "saveButton"); })
+                .Run(() => Item(form, "iConnect").PerformClick());
+            Assert.Equal("Geräte-Parameter", ui.Shown[1]);
+            new Ui().Then(DialogResult.OK).Then(DialogResult.Cancel).Run(() => Item(form, "iConnect").PerformClick());
+            Assert.True(form.connected);
         }
 
         [Fact]
@@ -234,19 +243,31 @@ namespace Messreihe.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             Program.calvalue = "50.00";
             DialogResult result = DialogResult.None;
+            string afterEmptyTime = null, shownAgain = null;
             var ui = new Ui()
                 .Then(f =>
                 {
+                    Find(f, "calvaluetextEdit").Text = "";
+                    Click(f, "saveButton");
                     Find(f, "calvaluetextEdit").Text = "60,01";
                     Click(f, "saveButton");
                     Find(f, "calvaluetextEdit").Text = "40,00";
+                    Find(f, "caltimetextEdit").Text = "";
+                    Click(f, "saveButton");
+                    afterEmptyTime = Program.calvalue;
+                    Find(f, "caltimetextEdit").Text = "2";
                     Click(f, "saveButton");
                 })
                 .Then(DialogResult.OK)
+                .Then(DialogResult.OK)
                 .Run(() => result = new calvalueXtraForm().ShowDialog());
-            Assert.Equal(new[] { "Calibrier-Werte schreiben", "Der CAL-Wert muss zwischen 40 und 60 liegen." }, ui.Shown);
+            Assert.Equal(new[] { "Calibrier-Werte schreiben", "Der CAL-Wert muss zwischen 40 und 60 liegen.", "Der CAL-Wert muss zwischen 40 und 60 liegen." }, ui.Shown);
+            Assert.Equal("50.00", afterEmptyTime);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("40,00", Program.calvalue);
+            // The saved value, with its decimal comma, shows again as 40.
+            new Ui().Then(f => { shownAgain = Find(f, "calvaluetextEdit").Text; Click(f, "cancelButton"); }).Run(() => new calvalueXtraForm().ShowDialog());
+            Assert.Equal("40", shownAgain);
         }
     }
 

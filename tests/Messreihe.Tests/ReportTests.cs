@@ -131,6 +131,10 @@ namespace Messreihe.Tests
 
             report.CreateDocument();
 
+            // Y runs from 0 to 19: the chart's axis keeps the 0.
+            var range = ((DevExpress.XtraCharts.XYDiagram)Field<XRChart>(report, "xrChart0").Diagram).AxisY.WholeRange;
+            Assert.Equal(new double?[] { -0.5, 19.5 }, new[] { range.Min, range.Max });
+
             Assert.Equal(2, report.Pages.Count);
             for (int i = 0; i < 2; i++)
                 Assert.Equal(new[] { "Filename: New", "Page", (i + 1) + " of 2", "Created with Series 2" }, report.Pages[i].Texts.Skip(report.Pages[i].Texts.Count - 4));

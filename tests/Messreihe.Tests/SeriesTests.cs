@@ -117,9 +117,12 @@ namespace Messreihe.Tests
             Assert.Equal(1, MainForm.rangemin);
             Assert.Equal(new[] { 12.25f, 14f }, Series(form).Points().Select(p => p.X));
             Assert.IsType<PointSeriesView>(Series(form).View);
+            var diagram = (XYDiagram)Field<ChartControl>(form, "chartControl1").Diagram;
+            // A Y of 0 counts for the axis range like any other value.
+            Type(form, 1, "Y", "0");
+            Assert.Equal(new double?[] { -0.5, 3.625 }, new[] { diagram.AxisY.WholeRange.Min, diagram.AxisY.WholeRange.Max });
             Field<CheckEdit>(form, "cbLinien").Checked = true;
             Assert.IsType<LineSeriesView>(Series(form).View);
-            var diagram = (XYDiagram)Field<ChartControl>(form, "chartControl1").Diagram;
             Assert.Equal(new[] { "Volumen ml", "pH" }, new[] { diagram.AxisX.Title.Text, diagram.AxisY.Title.Text });
             form.Dispose();
         }
