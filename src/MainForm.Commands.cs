@@ -4,18 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 
 using System.IO.Ports;
-using System.Diagnostics;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraEditors;
-using DevExpress.XtraCharts;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraCharts.Native;
 using Quaratra.Dialoge;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraCharts.Designer;
-
 
 namespace Quaratra
 {

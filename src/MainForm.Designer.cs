@@ -1,19 +1,4 @@
 using DevExpress.XtraBars.Ribbon;
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
-using DevExpress.XtraBars.Docking;
-using System.Resources;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using System.Drawing;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraBars;
-using System.Threading;
-using DevExpress.XtraCharts;
 
 namespace Quaratra
 {

@@ -1,19 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraGrid.Base;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraBars.Ribbon;
 using System.IO.Ports;
 

@@ -1,29 +1,5 @@
 using System;
-using System.Collections;
-using System.Data.OleDb;
-using System.Globalization;
-using System.Reflection.Emit;
 using System.Text;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraCharts;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
-using EventArgs = System.EventArgs;
-using CultureInfo = System.Globalization.CultureInfo;
-using System.Resources;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
-using System.Xml.Serialization;
 
 namespace Quaratra
 {

@@ -1,17 +1,9 @@
 using System;
 
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars.Ribbon;
 using System.Drawing;
 using System.Globalization;
 using System.Threading;
-using System.IO.Ports;
 
 namespace Quaratra
 {

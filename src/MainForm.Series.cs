@@ -1,20 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Security;
-using System.Linq;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors;
-using DevExpress.Utils.Menu;
 
 namespace Quaratra {
     public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm {

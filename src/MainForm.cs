@@ -1,10 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
-using System.Threading;
-using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 using System.Data;
 
@@ -15,14 +11,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using DevExpress.Skins;
-
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraReports.UI;
 
 using DevExpress.XtraCharts;
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Xml;
@@ -10,8 +9,6 @@ using System.Threading;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-
-
 
 namespace Quaratra
 {

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Alerter;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -1,21 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Printing;
 
-using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using System.Data;
-using DevExpress.XtraGrid;
-using System.Data.OleDb;
-using DevExpress.XtraPrintingLinks;
 
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraPrinting;
 namespace Quaratra.Reports {
     // <summary>
     // Summary description for messprotokollXtraReport.

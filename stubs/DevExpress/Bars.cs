@@ -171,18 +171,6 @@ namespace DevExpress.XtraBars
     }
 }
 
-namespace DevExpress.XtraBars.Localization
-{
-    /// <summary>Localizer for bar texts; the stand-in's texts are the items' own.</summary>
-    public class BarLocalizer { }
-}
-
-namespace DevExpress.XtraBars.Alerter
-{
-    /// <summary>Pop-up alerts; not shown by the stand-in.</summary>
-    public class AlertControl : Component { }
-}
-
 namespace DevExpress.XtraBars.Ribbon
 {
     public enum RibbonMdiMergeStyle { Default, OnlyWhenMaximized, Always, Never }

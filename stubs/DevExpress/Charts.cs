@@ -231,14 +231,3 @@ namespace DevExpress.XtraCharts
     }
 }
 
-namespace DevExpress.XtraCharts.Native
-{
-    /// <summary>Chart internals; the program names the namespace only.</summary>
-    public static class ChartNative { }
-}
-
-namespace DevExpress.XtraCharts.Designer
-{
-    /// <summary>Chart designer; not part of the stand-in.</summary>
-    public static class ChartDesignerNative { }
-}

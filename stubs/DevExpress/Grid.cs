@@ -682,32 +682,3 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-namespace DevExpress.XtraGrid.Views
-{
-    /// <summary>Other view kinds; the program uses the grid view only.</summary>
-    public static class ViewKinds { }
-}
-
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    /// <summary>Layout view; not part of the stand-in.</summary>
-    public static class LayoutViewKinds { }
-}
-
-namespace DevExpress.XtraGrid.Base
-{
-    /// <summary>Grid base types; the program names the namespace only.</summary>
-    public static class GridBaseKinds { }
-}
-
-namespace DevExpress.XtraLayout.Utils
-{
-    /// <summary>Layout control helpers; the program names the namespace only.</summary>
-    public static class LayoutUtilsKinds { }
-}
-
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    /// <summary>Error provider; the program names the namespace only.</summary>
-    public static class ErrorProviderKinds { }
-}

@@ -107,12 +107,6 @@ namespace DevExpress.Utils
     }
 }
 
-namespace DevExpress.Utils.Menu
-{
-    /// <summary>Menu manager handed to editors; menus are not shown by the stand-in.</summary>
-    public interface IDXMenuManager { }
-}
-
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
