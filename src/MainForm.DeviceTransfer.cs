@@ -269,8 +269,8 @@ namespace Quaratra
                         String[] row = collin.Split(' ');
                         // Raw values are hundredths, parsed with the current culture. For example,
                         // "1234" becomes 12.34.
-                        txvalue = Convert.ToDouble(row[1].ToString()) / 100;
-                        tyvalue = Convert.ToDouble(row[0].ToString()) / 100;
+                        txvalue = Convert.ToDouble(row[1]) / 100;
+                        tyvalue = Convert.ToDouble(row[0]) / 100;
                         titrextable.Rows.Add(i, txvalue, tyvalue);
                         i++;
                     }
@@ -405,14 +405,14 @@ namespace Quaratra
                     {
                         if (collin.Substring(0, 5) == "mMEM ") continue;
                         String[] row = collin.Split(' ');
-                        txvalue = Convert.ToDouble(row[1].ToString()) / 100;
-                        tyvalue = Convert.ToDouble(row[0].ToString()) / 100;
+                        txvalue = Convert.ToDouble(row[1]) / 100;
+                        tyvalue = Convert.ToDouble(row[0]) / 100;
                         if (this.rbTIT.Checked)
                         {
                             // A row is added only when the raw TIT text differs from the last
                             // added one, so consecutive repeats collapse. The comparison is on
                             // text, so "0100" and "100" count as different.
-                            if (oldTIT != row[0].ToString())
+                            if (oldTIT != row[0])
                             {
                                 if (this.cbUhrzeit.Checked)
                                 {
@@ -425,7 +425,7 @@ namespace Quaratra
                                 {
                                     tablenew.Rows.Add("X", i, tyvalue, null, null, null, txvalue, tyvalue);
                                 }
-                                oldTIT = row[0].ToString();
+                                oldTIT = row[0];
                                 // ID counts only the rows actually added, not the lines received.
                                 i++;
                             }
@@ -435,7 +435,7 @@ namespace Quaratra
                             // Same rule as for TIT, applied to the raw DOS text. The X column
                             // takes whichever value drives the de-duplication, while DOS and TIT
                             // are always both filled.
-                            if (oldDOS != row[1].ToString())
+                            if (oldDOS != row[1])
                             {
                                 if (this.cbUhrzeit.Checked)
                                 {
@@ -445,7 +445,7 @@ namespace Quaratra
                                 {
                                     tablenew.Rows.Add("X", i, txvalue, null, null, null, txvalue, tyvalue);
                                 }
-                                oldDOS = row[1].ToString();
+                                oldDOS = row[1];
                                 i++;
                             }
                         }

@@ -61,7 +61,7 @@ namespace Quaratra {
                 chartControl1.Series["Reihe1"].ValueDataMembers.AddRange(new string[] { "Y" });
                 // The casts to byte keep each component within 0..255, which Color.FromArgb
                 // requires.
-                chartControl1.Series["Reihe1"].View.Color = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                chartControl1.Series["Reihe1"].View.Color = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
                 
                 XYDiagram diagram = (XYDiagram)chartControl1.Diagram;
@@ -75,7 +75,7 @@ namespace Quaratra {
                 diagram.AxisY.Label.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
                 diagram.AxisY.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisY.Title.Alignment = StringAlignment.Center;
-                diagram.AxisY.Title.TextColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                diagram.AxisY.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
                 diagram.AxisY.Title.EnableAntialiasing = DevExpress.Utils.DefaultBoolean.False;
 
 
@@ -85,7 +85,7 @@ namespace Quaratra {
                 diagram.AxisX.Label.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
                 diagram.AxisX.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisX.Title.Alignment = StringAlignment.Center;
-                diagram.AxisX.Title.TextColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                diagram.AxisX.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
                 diagram.AxisX.Title.EnableAntialiasing = DevExpress.Utils.DefaultBoolean.False;
 
                 chartControl1.Update();

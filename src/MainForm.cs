@@ -618,7 +618,7 @@ namespace Quaratra
                 kontlesentimertextEdit.Properties.ReadOnly = true;
                 // The interval comes from Program.kontlesentimer, not from the text box. A Windows
                 // Forms timer rejects an interval below 1 with ArgumentOutOfRangeException.
-                kontlesentimer.Interval = (int)Convert.ToInt32(Program.kontlesentimer);
+                kontlesentimer.Interval = Convert.ToInt32(Program.kontlesentimer);
                 pbAuslesen.Enabled = false;
                 SetzeSprache();
                 // Lets the button captions set by SetzeSprache repaint before the first read

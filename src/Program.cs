@@ -153,7 +153,7 @@ namespace Quaratra
 
             if (args.Length == 1)
             {
-                if(args[0].ToString() !="")
+                if(args[0] !="")
                 {
                     //-------------------------------------------------
                     // User ermitteln
@@ -170,11 +170,11 @@ namespace Quaratra
                     winuser = winuser.ToLower();
                     winuser = Program.RemoveWhitespace(winuser);
                     //--------------------------------------------------
-                    datei = args[0].ToString();
+                    datei = args[0];
                     Application.Run(new MainForm());
                     Application.Exit();
                 }
-                else if(args[0].ToString() == "U")
+                else if(args[0] == "U")
                 {
                     //-------------------------------------------------
                     // User ermitteln
@@ -421,8 +421,8 @@ namespace Quaratra
 
             }
 
-            short bred = Convert.ToInt16(Screen.PrimaryScreen.Bounds.Width.ToString());
-            short bhoeh = Convert.ToInt16(Screen.PrimaryScreen.Bounds.Height.ToString());
+            int bred = Screen.PrimaryScreen.Bounds.Width;
+            int bhoeh = Screen.PrimaryScreen.Bounds.Height;
 
             if (xtit >= bred)
             {

@@ -113,20 +113,20 @@ namespace Quaratra.Reports {
             // The caption cells use the user colour as background and border, with white text. The
             // matching value cells share only the border colour so each pair reads as one framed
             // box.
-            this.infoxrLabel.BackColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.infoxrLabel.BackColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
             this.infoxrLabel.ForeColor = Color.White;
-            this.infoxrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
-            this.infotextxrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.infoxrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
+            this.infotextxrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
-            this.namexrLabel.BackColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.namexrLabel.BackColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
             this.namexrLabel.ForeColor = Color.White;
-            this.namexrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
-            this.nametextxrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.namexrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
+            this.nametextxrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
-            this.datumxrLabel.BackColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.datumxrLabel.BackColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
             this.datumxrLabel.ForeColor = Color.White;
-            this.datumxrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
-            this.datumtextxrLabel.BorderColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+            this.datumxrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
+            this.datumtextxrLabel.BorderColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
             // The chart builds its own DataView over dtable, so the sort set on DefaultView on the
             // next line does not change the chart's row order.
@@ -246,7 +246,7 @@ namespace Quaratra.Reports {
                 this.xrChart0.Series["Reihe1"].ArgumentDataMember = "X";
                 this.xrChart0.Series["Reihe1"].ValueScaleType = ScaleType.Numerical;
                 this.xrChart0.Series["Reihe1"].ValueDataMembers.AddRange(new string[] { "Y" });
-                this.xrChart0.Series["Reihe1"].View.Color = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                this.xrChart0.Series["Reihe1"].View.Color = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
                 // chart formatting
                 XYDiagram diagram = (XYDiagram)this.xrChart0.Diagram;
@@ -260,7 +260,7 @@ namespace Quaratra.Reports {
                 diagram.AxisY.Label.Font = new Font("Tahoma", size, FontStyle.Bold);
                 diagram.AxisY.Title.Visibility = DefaultBoolean.True;
                 diagram.AxisY.Title.Alignment = StringAlignment.Center;
-                diagram.AxisY.Title.TextColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                diagram.AxisY.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
                 diagram.AxisY.Title.EnableAntialiasing = DefaultBoolean.False;
                 // x-axis
                 diagram.AxisX.Visibility = DefaultBoolean.True;
@@ -269,7 +269,7 @@ namespace Quaratra.Reports {
                 diagram.AxisX.Label.Font = new Font("Tahoma", size, FontStyle.Bold);
                 diagram.AxisX.Title.Visibility = DefaultBoolean.True;
                 diagram.AxisX.Title.Alignment = StringAlignment.Center;
-                diagram.AxisX.Title.TextColor = Color.FromArgb((int)(byte)Program.rot, (int)(byte)Program.gruen, (int)(byte)Program.blau);
+                diagram.AxisX.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
 
                 diagram.AxisX.Title.EnableAntialiasing = DefaultBoolean.False;
             }
