@@ -278,7 +278,7 @@ namespace Quaratra
                     // Setting null first forces the grid to rebind to the new table.
                     titrexgridControl.DataSource = null;
                     titrexgridControl.DataSource = titrextable;
-                    this.titrexgridView.FocusedRowHandle = Int32.MinValue;
+                    this.titrexgridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
                     string type = "xlsx";
                     string filePath = "";

@@ -169,8 +169,8 @@ namespace Quaratra {
             // Clearing the data source first makes the grid rebind to the new table.
             messreihegridControl.DataSource = null;
             messreihegridControl.DataSource = table;
-            // int.MinValue leaves the grid with no focused row.
-            messreihegridView.FocusedRowHandle = int.MinValue;
+            // The invalid row handle leaves the grid with no focused row.
+            messreihegridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         }
 
 
@@ -192,7 +192,7 @@ namespace Quaratra {
                 messreihegridControl.DataSource = null;
                 table = tablenew;
                 messreihegridControl.DataSource = table;
-                messreihegridView.FocusedRowHandle = int.MinValue;
+                messreihegridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
                 UpdateTrackBar();
                 
@@ -217,7 +217,7 @@ namespace Quaratra {
                 CopyTables(table, tablenew);
                 table = tablenew;
                 messreihegridControl.DataSource = table;
-                messreihegridView.FocusedRowHandle = int.MinValue;
+                messreihegridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
                 UpdateTrackBar();
 
@@ -299,7 +299,7 @@ namespace Quaratra {
                     rangemax = 0; //Reset auf Anfang
                     table = tablenew;
                     messreihegridControl.DataSource = table;
-                    messreihegridView.FocusedRowHandle = int.MinValue;
+                    messreihegridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
                     UpdateTrackBar();
 

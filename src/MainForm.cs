@@ -438,8 +438,8 @@ namespace Quaratra
                 // Clearing the data source first makes the grid rebind to the newly loaded table.
                 messreihegridControl.DataSource = null;
                 messreihegridControl.DataSource = table;
-                // Int32.MinValue is the grid's invalid row handle, so no row starts focused.
-                messreihegridView.FocusedRowHandle = Int32.MinValue;
+                // The invalid row handle leaves no row focused at start.
+                messreihegridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
                 SetzeSprache();
                 UpdateTrackBar();
                 UpdateChart();
