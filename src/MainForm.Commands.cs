@@ -365,9 +365,7 @@ namespace Quaratra
         private void iExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
           
-            string excel = "";
-
-                excel = "xlsx";
+            string excel = "xlsx";
            
             
 
@@ -523,7 +521,7 @@ namespace Quaratra
                         // caltimer stays off while the modal message and Calibrieren run, and it
                         // is re-enabled only after both return.
                         caltimer.Enabled = false;
-                        DialogResult dialogResult1 = MessageBox.Show(text2, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(text2, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                         Calibrieren();
                         caltimer.Enabled = true;
                     }
@@ -533,7 +531,7 @@ namespace Quaratra
                 {
                     // When connecting fails, the port settings dialog opens straight away. They
                     // are saved only if it is confirmed with OK.
-                    DialogResult dialogResult1 = MessageBox.Show(text1, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show(text1, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
 
                     DialogResult dlgres;

@@ -65,7 +65,6 @@ namespace Quaratra
 					message2 = message2.Substring(1, message2.Length - 1);		
 				}
 			}
-			werttext = werttext.Substring(0, werttext.Length);
 			
 			if(Program.sprache == "EN")
 			{
@@ -122,7 +121,6 @@ namespace Quaratra
 			
 			string messgueltig1 = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
 			string messgueltig2 = "0123456789,";
-			string messgueltig4 = " ";
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Unlike GetTIT, letters and digits are skipped and the first other character is
@@ -162,7 +160,6 @@ namespace Quaratra
 					message2 = message2.Substring(1, message2.Length - 1);		
 				}
 			}
-			werttext = werttext.Substring(0, werttext.Length);
 			
 			if(Program.sprache == "EN" || Program.sprache == "DE")
 			{
@@ -195,7 +192,6 @@ namespace Quaratra
 			
 			string messgueltig1 = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
 			string messgueltig2 = "0123456789,";
-			string messgueltig4 = " ";
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Same skip rule as GetDOS, without padding afterwards. "SEK 3600\r" gives "3600".
@@ -232,7 +228,6 @@ namespace Quaratra
 					message2 = message2.Substring(1, message2.Length - 1);		
 				}
 			}
-			werttext = werttext.Substring(0, werttext.Length);
 			return werttext;
 			
 		}
@@ -333,10 +328,7 @@ namespace Quaratra
 		
 			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
 			System.Xml.XmlNode root, xnew;
-			System.Drawing.Point p = new Point();
-			
-						
-			p = this.Location;
+			System.Drawing.Point p = this.Location;
 			Program.wtit = this.Width;
 			Program.htit = this.Height;
 			Program.xtit = p.X;
@@ -344,7 +336,6 @@ namespace Quaratra
 			
 			try
 			{			
-				bool bisOK = true;
 			    // settings.xml is resolved against the working directory and must already hold
 			    // every node. If a node is missing, SelectSingleNode returns null, the exception
 			    // is swallowed and nothing is saved.
@@ -402,7 +393,6 @@ namespace Quaratra
 						
 			try
 			{			
-				bool bisOK = true;
 			    doc.Load("settings.xml");
 			    root = doc.DocumentElement;
 				
@@ -663,7 +653,6 @@ namespace Quaratra
 				try
 				{
 					// Erstellt XmlTextWriter für Ausgabe
-					rowsTabelle = null;
 					rowsTabelle = new System.Collections.ArrayList();
 					// Rows are taken as the grid view presents them, so the saved order follows
 					// the view's current sorting.
@@ -823,8 +812,7 @@ namespace Quaratra
 			intmax = 0;
 			this.rangeTrackBarControl.Properties.Minimum = 0;
 			this.rangeTrackBarControl.Properties.Maximum = intmax;
-			TrackBarLabelCollection tblabelcollection = new TrackBarLabelCollection();
-			tblabelcollection = this.rangeTrackBarControl.Properties.Labels;
+			TrackBarLabelCollection tblabelcollection = this.rangeTrackBarControl.Properties.Labels;
 			tblabelcollection.Clear();
 	
 			for (int ix = this.table.Rows.Count - 1; ix >= 0; ix--)
@@ -977,7 +965,6 @@ namespace Quaratra
 		
 		public void CopyWerte(string titdos)
 		{
-			rowsTabelle = null;
 			rowsTabelle = new System.Collections.ArrayList();
 			getAllRows(this.messreihegridView, rowsTabelle);
 			for (int j = 0; j < rowsTabelle.Count; j++)

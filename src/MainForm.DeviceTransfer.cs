@@ -281,12 +281,11 @@ namespace Quaratra
                     this.titrexgridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
                     string type = "xlsx";
-                    string filePath = "";
 
                     // Pfad is joined without a separator, so it must end with one. The extension
                     // is then swapped: "temptitrexspeicher.xls" becomes "temptitrexspeicher.xlsx",
                     // overwritten on each run.
-                    filePath = Pfad + "temptitrexspeicher.xls";
+                    string filePath = Pfad + "temptitrexspeicher.xls";
                     filePath = filePath.Remove(filePath.LastIndexOf('.') + 1);
                     filePath += type;
 

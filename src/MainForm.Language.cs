@@ -561,9 +561,7 @@ namespace Quaratra
                 // The index steps two characters at a time, one pair per output character.
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    String hs = string.Empty;
-
-                    hs = hexString.Substring(i, 2);
+                    String hs = hexString.Substring(i, 2);
                     // Each pair is parsed as base 16, so "0A" and "0a" both give 10.
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     // Values from one pair stay within 0 to 255, so the conversion to char does

@@ -373,7 +373,7 @@ namespace Quaratra {
                 }
                 if (calvaluealt != Program.calvalue) 
                 {
-                    DialogResult result2 = MessageBox.Show(s3, s6, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1); 
+                    MessageBox.Show(s3, s6, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1); 
                 }
                 else
                 {

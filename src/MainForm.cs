@@ -509,7 +509,7 @@ namespace Quaratra
                         // Otherwise ticks that arrive during the modal loop could open further
                         // warnings.
                         caltimer.Enabled = false;
-                        DialogResult res = MessageBox.Show(s1, s2,
+                        MessageBox.Show(s1, s2,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                         Calibrieren();
                         caltimer.Enabled = true;

@@ -24,7 +24,7 @@ namespace Quaratra.Dialoge
             // The stored value has its dots or commas stripped and is divided by 100, so it is read
             // as hundredths: "5000", "50.00" or "50,00" all show as 50. They are removed, not
             // parsed, so the text must carry exactly two decimal places.
-            cw = Convert.ToDouble(s) / (100);
+            cw = Convert.ToDouble(s) / 100;
             calvaluetextEdit.Text = cw.ToString();
 
             //**************Calibrier-Zeit******************
@@ -86,7 +86,7 @@ namespace Quaratra.Dialoge
             // time saves nothing either.
             if (calvaluetextEdit.Text == "" || Convert.ToDouble(calvaluetextEdit.Text) < 40 || Convert.ToDouble(calvaluetextEdit.Text) > 60)
             {
-                DialogResult result0 = MessageBox.Show(s, t,
+                MessageBox.Show(s, t,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1);
                 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Quaratra.Dialoge
@@ -151,14 +150,11 @@ namespace Quaratra.Dialoge
 
                 });
             }
-            var Liste1 = (from rec in Liste
-                          select rec);
-
             // When no port exists, DataSource is never assigned, so the dropdown has no rows.
             // EditValue is still set to the stored port below.
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.comportlookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.comportlookUpEdit.Properties.DataSource = Liste;
             }
 
 
@@ -239,12 +235,9 @@ namespace Quaratra.Dialoge
                 BAUDRATE = "256000"
             });
 
-            var Liste1 = (from rec in Liste
-                          select rec);
-
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.baudratelookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.baudratelookUpEdit.Properties.DataSource = Liste;
             }
 
 
@@ -275,12 +268,9 @@ namespace Quaratra.Dialoge
                 DATABIT = "8"
             });
 
-            var Liste1 = (from rec in Liste
-                          select rec);
-
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.databitlookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.databitlookUpEdit.Properties.DataSource = Liste;
             }
 
 
@@ -307,12 +297,9 @@ namespace Quaratra.Dialoge
                 STOPBIT = "Two"
             });
 
-            var Liste1 = (from rec in Liste
-                          select rec);
-
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.stopbitlookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.stopbitlookUpEdit.Properties.DataSource = Liste;
             }
 
 
@@ -343,12 +330,9 @@ namespace Quaratra.Dialoge
                 PARITAET = "None"
             });
 
-            var Liste1 = (from rec in Liste
-                          select rec);
-
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.paritaetlookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.paritaetlookUpEdit.Properties.DataSource = Liste;
             }
 
 
@@ -379,12 +363,9 @@ namespace Quaratra.Dialoge
                 HANDSHAKE = "RequestToSend"
             });
 
-            var Liste1 = (from rec in Liste
-                          select rec);
-
-            if (Liste1.Count() > 0)
+            if (Liste.Count > 0)
             {
-                this.handshakelookUpEdit.Properties.DataSource = Liste1.ToList();
+                this.handshakelookUpEdit.Properties.DataSource = Liste;
             }
 
 

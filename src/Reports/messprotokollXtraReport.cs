@@ -207,8 +207,7 @@ namespace Quaratra.Reports {
             minvalue = 0;
             maxvalue = 0;
             bool first = true;
-            foreach (DataRowView row_loopVariable in dtv) {
-                DataRowView dataRowView = row_loopVariable;
+            foreach (DataRowView dataRowView in dtv) {
                 DataRow dataRow = dataRowView.Row;
                 try {
                     // A Y value that is empty or not a number counts as 0 for the range.
