@@ -234,11 +234,11 @@ namespace Quaratra
                 OpenFileDialog fd = new OpenFileDialog();
                 fd.Filter = "Garnevel-Dateien (*.tit)|*.tit";
 
-                // Pfad is kept with a trailing backslash, so GetFileName returns "" and the dialog
-                // starts with an empty name. For example, "C:\Daten\" gives the initial directory
-                // "C:\Daten".
-                fd.FileName = Path.GetFileName(Pfad);
-                fd.InitialDirectory = Path.GetDirectoryName(Pfad);
+                // dateiordner is kept with a trailing backslash, so GetFileName returns "" and the
+                // dialog starts with an empty name. For example, "C:\Daten\" gives the initial
+                // directory "C:\Daten".
+                fd.FileName = Path.GetFileName(dateiordner);
+                fd.InitialDirectory = Path.GetDirectoryName(dateiordner);
                 
 
                 if (fd.ShowDialog() == DialogResult.OK)
@@ -246,9 +246,9 @@ namespace Quaratra
 
                     filename = fd.FileName;
 
-                    // The backslash is added so Pfad can be joined directly with a file name, as
-                    // in the Excel export.
-                    Pfad = Path.GetDirectoryName(filename) + @"\";
+                    // The backslash is added so dateiordner can be joined directly with a file
+                    // name, as in the Excel export.
+                    dateiordner = Path.GetDirectoryName(filename) + @"\";
                     
                     this.Text = "Quaratra" + " - " + filename;
 
@@ -369,24 +369,24 @@ namespace Quaratra
            
             
 
-                string pfad1 = "";
+                string excelpfad = "";
 
                 //aktuelle Datei
                 if (filename != "")
                 {
-                    pfad1 = filename;
+                    excelpfad = filename;
                     // The extension is replaced while the dot is kept. For example,
                     // "C:\Daten\reihe.tit" becomes "C:\Daten\reihe.xlsx".
-                    pfad1 = pfad1.Remove(pfad1.LastIndexOf('.') + 1);
-                    pfad1 += excel;
+                    excelpfad = excelpfad.Remove(excelpfad.LastIndexOf('.') + 1);
+                    excelpfad += excel;
                 }
                 else
                 {
-                    // A series that was never saved is exported next to Pfad as
+                    // A series that was never saved is exported next to dateiordner as
                     // "tempmessreihe.xlsx".
-                    pfad1 = Pfad + "tempmessreihe.xls";
-                    pfad1 = pfad1.Remove(pfad1.LastIndexOf('.') + 1);
-                    pfad1 += excel;
+                    excelpfad = dateiordner + "tempmessreihe.xls";
+                    excelpfad = excelpfad.Remove(excelpfad.LastIndexOf('.') + 1);
+                    excelpfad += excel;
                 }
 
                 //DOS und TIT einblenden
@@ -396,11 +396,11 @@ namespace Quaratra
 
                 if (excel == "xls")
                 {
-                    messreihegridControl.ExportToXls(pfad1);
+                    messreihegridControl.ExportToXls(excelpfad);
                 }
                 else
                 {
-                    messreihegridControl.ExportToXlsx(pfad1);
+                    messreihegridControl.ExportToXlsx(excelpfad);
                 }
                  
                 //DOS und TIT ausblenden
@@ -411,7 +411,7 @@ namespace Quaratra
 
                 // The path is quoted because it may contain spaces. The /r switch makes Excel open
                 // the workbook read-only.
-                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo("Excel.exe", string.Format("/r \"{0}\"", pfad1));
+                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo("Excel.exe", string.Format("/r \"{0}\"", excelpfad));
                 System.Diagnostics.Process.Start(startInfo); 
             
 

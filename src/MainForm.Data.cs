@@ -25,13 +25,13 @@ namespace Quaratra
 			string werttext = "";
 			string message2 = message;
 			
-			string messgueltig2 = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz";
+			string buchstaben = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz";
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Only letters, CR and LF are skipped here, so the scan stops at the first digit,
 				// space or other sign and keeps it. Example: "TIT1234\r\n" leaves "1234\r\n", but
 				// "TIT 1234" stops at the space and the result is empty.
-				if(messgueltig2.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
+				if(buchstaben.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
 				{
 					ix = message.Length;		
 				}
@@ -43,11 +43,11 @@ namespace Quaratra
 			
 			message = message2;
 						
-			string messgueltig3 = "0123456789,";	
+			string ziffern = "0123456789,";	
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Digits are collected up to the first other character, and a comma becomes a dot.
-				if(messgueltig3.IndexOf(message2.Substring(0, 1)) == -1)
+				if(ziffern.IndexOf(message2.Substring(0, 1)) == -1)
 				{
 					ix = message.Length;	
 				}
@@ -119,15 +119,15 @@ namespace Quaratra
 			string werttext = "";
 			string message2 = message;
 			
-			string messgueltig1 = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
-			string messgueltig2 = "0123456789,";
+			string buchstabenziffern = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
+			string ziffern = "0123456789,";
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Unlike GetTIT, letters and digits are skipped and the first other character is
 				// dropped as well. Everything up to and including the first separator goes.
 				// Example: "DOS 123\r" leaves "123\r". Without a separator the whole text is
 				// consumed and the result is empty.
-				if(messgueltig1.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
+				if(buchstabenziffern.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
 				{
 					message2 = message2.Substring(1, message2.Length - 1);		
 					ix = message.Length;		
@@ -142,7 +142,7 @@ namespace Quaratra
 						
 			for (int ix = 0; ix < message.Length; ix++)
 			{
-				if(messgueltig2.IndexOf(message2.Substring(0, 1)) == -1)
+				if(ziffern.IndexOf(message2.Substring(0, 1)) == -1)
 				{
 					ix = message.Length;	
 				}
@@ -190,12 +190,12 @@ namespace Quaratra
 			string werttext = "";
 			string message2 = message;
 			
-			string messgueltig1 = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
-			string messgueltig2 = "0123456789,";
+			string buchstabenziffern = "ABCDEFGHIJKLMNOPQRSTUVWXZYabcdefghijklmnopqrstuvwxyz0123456789,";
+			string ziffern = "0123456789,";
 			for (int ix = 0; ix < message.Length; ix++)
 			{
 				// Same skip rule as GetDOS, without padding afterwards. "SEK 3600\r" gives "3600".
-				if(messgueltig1.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
+				if(buchstabenziffern.IndexOf(message2.Substring(0, 1)) == -1 && message2.Substring(0, 1) != "\r" && message2.Substring(0, 1) != "\n")
 				{
 					message2 = message2.Substring(1, message2.Length - 1);		
 					ix = message.Length;		
@@ -210,7 +210,7 @@ namespace Quaratra
 						
 			for (int ix = 0; ix < message.Length; ix++)
 			{
-				if(messgueltig2.IndexOf(message2.Substring(0, 1)) == -1)
+				if(ziffern.IndexOf(message2.Substring(0, 1)) == -1)
 				{
 					ix = message.Length;	
 				}
@@ -423,18 +423,18 @@ namespace Quaratra
 			
 			try
 			{
-				System.Xml.XmlNode anzwn = root.SelectSingleNode("name");
-				nametextEdit.Text = anzwn.InnerText;
-				anzwn = root.SelectSingleNode("datum");
-				datumtextEdit.Text = anzwn.InnerText;
-				anzwn = root.SelectSingleNode("info");
-				infomemoEdit.Text = anzwn.InnerText;
-				anzwn = root.SelectSingleNode("xachse");
-				xachsetextEdit.Text = anzwn.InnerText;
-				anzwn = root.SelectSingleNode("yachse");
-				yachsetextEdit.Text = anzwn.InnerText;
-				anzwn = root.SelectSingleNode("titdos");
-				string tempread = anzwn.InnerText;
+				System.Xml.XmlNode node = root.SelectSingleNode("name");
+				nametextEdit.Text = node.InnerText;
+				node = root.SelectSingleNode("datum");
+				datumtextEdit.Text = node.InnerText;
+				node = root.SelectSingleNode("info");
+				infomemoEdit.Text = node.InnerText;
+				node = root.SelectSingleNode("xachse");
+				xachsetextEdit.Text = node.InnerText;
+				node = root.SelectSingleNode("yachse");
+				yachsetextEdit.Text = node.InnerText;
+				node = root.SelectSingleNode("titdos");
+				string tempread = node.InnerText;
 				if(tempread == "TIT")
 				{
 					rbTIT.Checked = true;
@@ -443,8 +443,8 @@ namespace Quaratra
 				{
 					rbDOS.Checked = true;
 				}
-				anzwn = root.SelectSingleNode("manuell");
-				manuell = anzwn.InnerText;
+				node = root.SelectSingleNode("manuell");
+				manuell = node.InnerText;
 				if(manuell == "0")
 				{
 					bAutomatik = true;
@@ -453,8 +453,8 @@ namespace Quaratra
 				{
 					bAutomatik = false;
 				}
-				anzwn = root.SelectSingleNode("timelog");
-				Program.timelog = anzwn.InnerText;
+				node = root.SelectSingleNode("timelog");
+				Program.timelog = node.InnerText;
 					if(Program.timelog == "1")
 					{
 						cbUhrzeit.Checked = true;	
@@ -463,8 +463,8 @@ namespace Quaratra
 					{
 						cbUhrzeit.Checked = false;	
 					}
-				anzwn = root.SelectSingleNode("pconnect");
-				Program.pconnect = anzwn.InnerText;
+				node = root.SelectSingleNode("pconnect");
+				Program.pconnect = node.InnerText;
 					if(Program.pconnect == "1")
 					{
 						cbLinien.Checked = true;	
@@ -475,8 +475,8 @@ namespace Quaratra
 					}		
 				
 				// Tabellenstruktur erstellen
-				anzwn = root.SelectSingleNode("maxid");
-				MainForm.maxid = Convert.ToInt32(anzwn.InnerText);
+				node = root.SelectSingleNode("maxid");
+				MainForm.maxid = Convert.ToInt32(node.InnerText);
 				// The old table is replaced before the rows are read. If a node is missing later,
 				// the method returns false with a partial table and some fields already
 				// overwritten.
@@ -498,8 +498,8 @@ namespace Quaratra
 				for (int ix = 0; ix <= maxid; ix++)
 				{
 					string tempix = Convert.ToString(ix);
-					anzwn = root.SelectSingleNode("I" + tempix + "/x");
-					string sx = anzwn.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/x");
+					string sx = node.InnerText;
 					if(Program.sprache == "EN")
 					{
 						sx = sx.Replace(",", ".");
@@ -513,8 +513,8 @@ namespace Quaratra
 					{
 						x = null;	
 					}
-					anzwn = root.SelectSingleNode("I" + tempix + "/y");
-					string sy = anzwn.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/y");
+					string sy = node.InnerText;
 					if(Program.sprache == "EN")
 					{
 						sy = sy.Replace(",", ".");
@@ -543,12 +543,12 @@ namespace Quaratra
 					{
 						maxy = Convert.ToDouble(y);	
 					}
-					anzwn = root.SelectSingleNode("I" + tempix + "/time");
-					string time = anzwn.InnerText;
-					anzwn = root.SelectSingleNode("I" + tempix + "/bem");
-					string bem = anzwn.InnerText;
-					anzwn = root.SelectSingleNode("I" + tempix + "/dos");
-					string sdos = anzwn.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/time");
+					string time = node.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/bem");
+					string bem = node.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/dos");
+					string sdos = node.InnerText;
 					if(Program.sprache == "EN")
 					{
 						sdos = sdos.Replace(",", ".");
@@ -562,8 +562,8 @@ namespace Quaratra
 					{
 						dos = null;	
 					}
-					anzwn = root.SelectSingleNode("I" + tempix + "/tit");
-					string stit = anzwn.InnerText;
+					node = root.SelectSingleNode("I" + tempix + "/tit");
+					string stit = node.InnerText;
 					if(Program.sprache == "EN")
 					{
 						stit = stit.Replace(",", ".");
@@ -620,7 +620,7 @@ namespace Quaratra
 				if (sd.ShowDialog() == DialogResult.OK)
 				{
 					filename = sd.FileName;
-					Pfad = Path.GetDirectoryName(filename) + "\\";
+					dateiordner = Path.GetDirectoryName(filename) + "\\";
 					bdatei = true;
 				}
 			}
@@ -636,14 +636,14 @@ namespace Quaratra
 				{
 					sd.Filter = "Garnevel-Files (*.tit)|*.tit";
 				}
-				// Pfad always ends with a backslash. GetFileName therefore gives an empty name and
-				// GetDirectoryName gives the folder itself.
-				sd.FileName = Path.GetFileName(Pfad);
-				sd.InitialDirectory = Path.GetDirectoryName(Pfad);
+				// dateiordner always ends with a backslash. GetFileName therefore gives an empty
+				// name and GetDirectoryName gives the folder itself.
+				sd.FileName = Path.GetFileName(dateiordner);
+				sd.InitialDirectory = Path.GetDirectoryName(dateiordner);
 				if (sd.ShowDialog() == DialogResult.OK)
 				{
 					filename = sd.FileName;
-					Pfad = Path.GetDirectoryName(filename) + "\\";
+					dateiordner = Path.GetDirectoryName(filename) + "\\";
 					bdatei = true;
 				}
 			}

@@ -1284,7 +1284,7 @@ namespace Quaratra
             this.messreihegridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.messreihegridView_FocusedRowChanged);
             this.messreihegridView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.messreihegridView_FocusedColumnChanged);
             this.messreihegridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.messreihegridView_CellValueChanged);
-            this.messreihegridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.messreiehegridView_CustomColumnDisplayText);
+            this.messreihegridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.messreihegridView_CustomColumnDisplayText);
             // 
             // colDEL
             // 

@@ -256,8 +256,8 @@ namespace Quaratra
                     // in the status bar.
                     txall = txall.TrimEnd(';');
 
-                    double txvalue;
-                    double tyvalue;
+                    double dos;
+                    double tit;
                     String[] collines = txall.Split(';');
                     int i = 0;
                     foreach (string collin in collines)
@@ -269,9 +269,9 @@ namespace Quaratra
                         String[] row = collin.Split(' ');
                         // Raw values are hundredths, parsed with the current culture. For example,
                         // "1234" becomes 12.34.
-                        txvalue = Convert.ToDouble(row[1]) / 100;
-                        tyvalue = Convert.ToDouble(row[0]) / 100;
-                        titrextable.Rows.Add(i, txvalue, tyvalue);
+                        dos = Convert.ToDouble(row[1]) / 100;
+                        tit = Convert.ToDouble(row[0]) / 100;
+                        titrextable.Rows.Add(i, dos, tit);
                         i++;
                     }
 
@@ -282,10 +282,10 @@ namespace Quaratra
 
                     string type = "xlsx";
 
-                    // Pfad is joined without a separator, so it must end with one. The extension
-                    // is then swapped: "temptitrexspeicher.xls" becomes "temptitrexspeicher.xlsx",
-                    // overwritten on each run.
-                    string filePath = Pfad + "temptitrexspeicher.xls";
+                    // dateiordner is joined without a separator, so it must end with one. The
+                    // extension is then swapped: "temptitrexspeicher.xls" becomes
+                    // "temptitrexspeicher.xlsx", overwritten on each run.
+                    string filePath = dateiordner + "temptitrexspeicher.xls";
                     filePath = filePath.Remove(filePath.LastIndexOf('.') + 1);
                     filePath += type;
 
@@ -391,8 +391,8 @@ namespace Quaratra
                     txall = txall.Replace("\r", ";");
                     txall = txall.TrimEnd(';');
 
-                    double txvalue;
-                    double tyvalue;
+                    double dos;
+                    double tit;
                     string oldDOS;
                     string oldTIT;
                     String[] collines = txall.Split(';');
@@ -404,8 +404,8 @@ namespace Quaratra
                     {
                         if (collin.Substring(0, 5) == "mMEM ") continue;
                         String[] row = collin.Split(' ');
-                        txvalue = Convert.ToDouble(row[1]) / 100;
-                        tyvalue = Convert.ToDouble(row[0]) / 100;
+                        dos = Convert.ToDouble(row[1]) / 100;
+                        tit = Convert.ToDouble(row[0]) / 100;
                         if (this.rbTIT.Checked)
                         {
                             // A row is added only when the raw TIT text differs from the last
@@ -418,11 +418,11 @@ namespace Quaratra
                                     // DateTime.Now is taken at download time, so all rows get
                                     // almost the same timestamp rather than the time each value
                                     // was measured.
-                                    tablenew.Rows.Add("X", i, tyvalue, null, DateTime.Now, null, txvalue, tyvalue);
+                                    tablenew.Rows.Add("X", i, tit, null, DateTime.Now, null, dos, tit);
                                 }
                                 else
                                 {
-                                    tablenew.Rows.Add("X", i, tyvalue, null, null, null, txvalue, tyvalue);
+                                    tablenew.Rows.Add("X", i, tit, null, null, null, dos, tit);
                                 }
                                 oldTIT = row[0];
                                 // ID counts only the rows actually added, not the lines received.
@@ -438,11 +438,11 @@ namespace Quaratra
                             {
                                 if (this.cbUhrzeit.Checked)
                                 {
-                                    tablenew.Rows.Add("X", i, txvalue, null, DateTime.Now, null, txvalue, tyvalue);
+                                    tablenew.Rows.Add("X", i, dos, null, DateTime.Now, null, dos, tit);
                                 }
                                 else
                                 {
-                                    tablenew.Rows.Add("X", i, txvalue, null, null, null, txvalue, tyvalue);
+                                    tablenew.Rows.Add("X", i, dos, null, null, null, dos, tit);
                                 }
                                 oldDOS = row[1];
                                 i++;

@@ -34,9 +34,9 @@ namespace Quaratra
         public static string filename = "";
         public static Boolean bEdit = false;
         /// <summary>
-        /// Distinct from pfad, since C# names are case-sensitive.
+        /// Folder of the last opened or saved series, with a trailing backslash.
         /// </summary>
-        public static string Pfad = string.Empty;
+        public static string dateiordner = string.Empty;
         /// <summary>
         /// Untyped list, so every item comes back as object and must be cast when read.
         /// </summary>

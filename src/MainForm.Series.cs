@@ -15,8 +15,8 @@ namespace Quaratra {
         /// </summary>
         public void UpdateChart()
         {
-            float fontsx = 8f;
-            double currentlad = 0;
+            float fontsize = 8f;
+            double currenty = 0;
 
             DataView view = new DataView(table);
             view.RowFilter = "ID>=" + rangemin.ToString() + " and ID<=" + rangemax.ToString();
@@ -29,13 +29,13 @@ namespace Quaratra {
                 DataRow row = rowView.Row;
                 try
                 {
-                    currentlad = Convert.ToDouble(row["Y"].ToString());
+                    currenty = Convert.ToDouble(row["Y"].ToString());
                     // The first value sets both bounds, so a Y of 0 or all negative values count.
-                    if (bErsterWert) { miny = currentlad; maxy = currentlad; bErsterWert = false; }
-                    if (miny > currentlad) miny = currentlad;
-                    if (maxy < currentlad) maxy = currentlad;
+                    if (bErsterWert) { miny = currenty; maxy = currenty; bErsterWert = false; }
+                    if (miny > currenty) miny = currenty;
+                    if (maxy < currenty) maxy = currenty;
                 }
-                catch { currentlad = 0; }
+                catch { currenty = 0; }
             }
             // The 0.5 padding keeps the axis from collapsing when all values are equal. For
             // example, all Y = 7 gives the range 6.5..7.5. With no rows the range is -0.5..0.5.
@@ -71,8 +71,8 @@ namespace Quaratra {
 
                 diagram.AxisY.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisY.Title.Text = yachsetextEdit.Text;
-                diagram.AxisY.Title.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
-                diagram.AxisY.Label.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
+                diagram.AxisY.Title.Font = new Font("Tahoma", fontsize, FontStyle.Bold);
+                diagram.AxisY.Label.Font = new Font("Tahoma", fontsize, FontStyle.Bold);
                 diagram.AxisY.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisY.Title.Alignment = StringAlignment.Center;
                 diagram.AxisY.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);
@@ -81,8 +81,8 @@ namespace Quaratra {
 
                 diagram.AxisX.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisX.Title.Text = xachsetextEdit.Text;
-                diagram.AxisX.Title.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
-                diagram.AxisX.Label.Font = new Font("Tahoma", fontsx, FontStyle.Bold);
+                diagram.AxisX.Title.Font = new Font("Tahoma", fontsize, FontStyle.Bold);
+                diagram.AxisX.Label.Font = new Font("Tahoma", fontsize, FontStyle.Bold);
                 diagram.AxisX.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
                 diagram.AxisX.Title.Alignment = StringAlignment.Center;
                 diagram.AxisX.Title.TextColor = Color.FromArgb((byte)Program.rot, (byte)Program.gruen, (byte)Program.blau);

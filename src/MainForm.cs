@@ -336,8 +336,8 @@ namespace Quaratra
             chartControl1.Size = new System.Drawing.Size(0, 0);
             bildpictureEdit.Dock = DockStyle.Fill;
 
-            // An empty Pfad falls back to the current directory with a trailing backslash.
-            if (Pfad == "") { Pfad = currentDir + "\\"; }
+            // An empty dateiordner falls back to the current directory with a trailing backslash.
+            if (dateiordner == "") { dateiordner = currentDir + "\\"; }
 
             MainRibbonPage.Text = Program.labeltext;
 
@@ -806,7 +806,7 @@ namespace Quaratra
                 view.ActiveEditor.IsModified = true;
         }//messreihegridView_ShownEditor
 
-        private void messreiehegridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        private void messreihegridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             ColumnView View = sender as ColumnView;
             if (e.Column.FieldName == "X" && e.ListSourceRowIndex != DevExpress.XtraGrid.GridControl.InvalidRowHandle)
@@ -832,7 +832,7 @@ namespace Quaratra
                 }
             }//Y
 
-        }//messreiehegridView_CustomColumnDisplayText
+        }//messreihegridView_CustomColumnDisplayText
 
         private void cbUhrzeit_CheckedChanged(object sender, EventArgs e)
         {

@@ -147,8 +147,8 @@ namespace Quaratra.Dialoge
         private DevExpress.XtraEditors.TextEdit caltimetextEdit;
         private DevExpress.XtraEditors.LabelControl stdlabelControl;
         public static bool bSave = true;
-        public static double cv;
-        public static double cw;
+        public static double calzeit;
+        public static double calwert;
 
     }
 }

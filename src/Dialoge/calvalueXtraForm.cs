@@ -24,12 +24,12 @@ namespace Quaratra.Dialoge
             // The stored value has its dots or commas stripped and is divided by 100, so it is read
             // as hundredths: "5000", "50.00" or "50,00" all show as 50. They are removed, not
             // parsed, so the text must carry exactly two decimal places.
-            cw = Convert.ToDouble(s) / 100;
-            calvaluetextEdit.Text = cw.ToString();
+            calwert = Convert.ToDouble(s) / 100;
+            calvaluetextEdit.Text = calwert.ToString();
 
             //**************Calibrier-Zeit******************
-            cv = (Convert.ToDouble(Program.calvaluetime) / 60) / 60;
-            caltimetextEdit.Text = cv.ToString();
+            calzeit = (Convert.ToDouble(Program.calvaluetime) / 60) / 60;
+            caltimetextEdit.Text = calzeit.ToString();
 
             //*********************************************************************************
             //  Sprachumschaltung
@@ -98,10 +98,10 @@ namespace Quaratra.Dialoge
                 Program.calvalue = calvaluetextEdit.Text;
 
 
-                cv = Convert.ToDouble(caltimetextEdit.Text) * 60 * 60;
+                calzeit = Convert.ToDouble(caltimetextEdit.Text) * 60 * 60;
                 // The "######0" format rounds the product to whole seconds with no separators,
                 // e.g. 1.5 hours is stored as "5400".
-                Program.calvaluetime = cv.ToString("######0");
+                Program.calvaluetime = calzeit.ToString("######0");
 
                 DialogResult = DialogResult.OK;
 

@@ -145,7 +145,7 @@ namespace Messreihe.Tests
             string log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("EXCEL_STANDIN_LOG", log);
             Press(form, "iExcel");
-            Assert.True(File.Exists(MainForm.Pfad + "tempmessreihe.xlsx"));
+            Assert.True(File.Exists(MainForm.dateiordner + "tempmessreihe.xlsx"));
             string path = Sample();
             Open(form, path);
             Press(form, "iExcel");
