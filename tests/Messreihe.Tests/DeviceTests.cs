@@ -1,4 +1,4 @@
-// Tests of the device jobs (parameters, connect, live values, read out, continuous read, memory to
+// Tests of the device functions (parameters, connect, live values, read out, continuous read, memory to
 // Excel, clear, switch off, calibrate) against the device stand-in, and of the rules they rest on.
 using System;
 using System.Diagnostics;

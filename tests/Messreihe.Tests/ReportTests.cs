@@ -1,4 +1,4 @@
-// Tests of job 14 (the protocol print preview) and of the layout rules the protocol report rests on.
+// Tests of the protocol print preview and of the layout rules the protocol report rests on.
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

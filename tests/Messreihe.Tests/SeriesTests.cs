@@ -1,5 +1,5 @@
-// Tests of the measurement series jobs (new, open, save, grid editing, chart and range slider, TIT/DOS,
-// Excel export, clipboard, a file given at start), then of the rules these jobs rest on.
+// Tests of the measurement series functions (new, open, save, grid editing, chart and range slider, TIT/DOS,
+// Excel export, clipboard, a file given at start), then of the rules these functions rest on.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -190,7 +190,7 @@ namespace Messreihe.Tests
             finally { Program.datei = ""; }
         }
 
-        // Rules the jobs rest on.
+        // Rules the series functions rest on.
 
         [Theory, InlineData("DE"), InlineData("EN")]
         public void ASavedSeriesOpensUnchanged(string sprache)
