@@ -225,9 +225,9 @@ namespace Quaratra
             GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = true;
             if (Program.sprache == "DE") this.Text = "Quaratra - Neu";
             if (Program.sprache == "EN") this.Text = "Quaratra - New";
-            if (Program.sprache == "DE") SetzeInfo("Version:" + version + " vom " + vdatum ?? "");
+            if (Program.sprache == "DE") SetzeInfo("Version:" + version + " vom " + vdatum);
             if (Program.sprache == "DE") SetzeStatus("");
-            if (Program.sprache == "EN") SetzeInfo("Version:" + version + " from " + vdatum ?? "");
+            if (Program.sprache == "EN") SetzeInfo("Version:" + version + " from " + vdatum);
             if (Program.sprache == "EN") SetzeStatus("");
             SetzeSprache();
 
