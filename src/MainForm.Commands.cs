@@ -164,8 +164,6 @@ namespace Quaratra
             bool bOK = true;
 
             string text1 = "";
-            string text2 = "";
-            string text3 = "";
             string caption = "";
 
 
@@ -173,16 +171,12 @@ namespace Quaratra
             {
                 text1 = "Daten wurden geändert.\r\nSollen die Änderungen gespeichert werden?";
                 caption = "Hinweis";
-                text2 = "Soll der Titrex-Speicher für die neue Messreihe gelöscht werden?";
-                text3 = "Soll der Titrex-Speicher tätsächlich gelöscht werden?\r\nDies kann nicht mehr rückgängig gemacht werden.\r\nAlle Daten auf der Titrex gehen verloren.";
             }
 
             if (Program.sprache == "EN")
             {
                 text1 = "Data has been changed.\r\nDo you want to save the changes?";
                 caption = "Note";
-                text2 = "Should the Titrex memory be deleted for the new measurement series?";
-                text3 = "Should the Titrex memory be deleted?\r\nThis can not be undone.\r\nAll data on the Titrex are lost.";
             }
            
 

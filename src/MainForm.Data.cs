@@ -11,7 +11,6 @@ namespace Quaratra
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraEditors.Controls;
 	using System;
-	using System.Drawing;
 	using System.Windows.Forms;
 	
     public partial class MainForm: RibbonForm

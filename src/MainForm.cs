@@ -274,23 +274,17 @@ namespace Quaratra
         {
             bool ok = true;
             string s1 = "";
-            string s2 = "";
-            string s3 = "";
             string s4 = "";
 
             if (Program.sprache == "DE")
             {
                 s1 = "Daten wurden geändert.\r\nSollen die Änderungen gespeichert werden?";
                 s4 = "Hinweis";
-                s2 = "Soll der Titrex-Speicher für die neue Messreihe gelöscht werden?";
-                s3 = "Soll der Titrex-Speicher tätsächlich gelöscht werden?\r\nDies kann nicht mehr rückgängig gemacht werden.\r\nAlle Daten auf der Titrex gehen verloren.";
             }
             if (Program.sprache == "EN")
             {
                 s1 = "Data has been changed.\r\nDo you want to save the changes?";
                 s4 = "Note";
-                s2 = "Should the Titrex memory be deleted for the new measurement series?";
-                s3 = "Should the Titrex memory be deleted?\r\nThis can not be undone.\r\nAll data on the Titrex are lost.";
             }
 
             if (bEdit)
@@ -634,8 +628,6 @@ namespace Quaratra
             string g;
             int j;
             string m1 = "";
-            string m2 = "";
-            string m3 = "";
             string m4 = "";
 
             if (Program.sprache == "DE")
@@ -650,8 +642,6 @@ namespace Quaratra
                 }
                 
                 m4 = "Hinweis";
-                m2 = "Soll der Titrex-Speicher für die neue Messreihe gelöscht werden?";
-                m3 = "Soll der Titrex-Speicher tätsächlich gelöscht werden?\r\nDies kann nicht mehr rückgängig gemacht werden.\r\nAlle Daten auf der Titrex gehen verloren.";
             }
             if (Program.sprache == "EN")
             {
@@ -665,8 +655,6 @@ namespace Quaratra
                 }
 
                 m4 = "Note";
-                m2 = "Should the Titrex memory be deleted for the new measurement series?";
-                m3 = "Should the Titrex memory be deleted?\r\nThis can not be undone.\r\nAll data on the Titrex are lost.";
             }
 
             DataRow r = messreihegridView.GetFocusedDataRow();
@@ -808,7 +796,6 @@ namespace Quaratra
 
         private void messreihegridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
-            ColumnView View = sender as ColumnView;
             if (e.Column.FieldName == "X" && e.ListSourceRowIndex != DevExpress.XtraGrid.GridControl.InvalidRowHandle)
             {
                 // Empty cells keep their default text. Only the display is rounded, not the stored

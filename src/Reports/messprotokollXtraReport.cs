@@ -88,7 +88,6 @@ namespace Quaratra.Reports {
         /// detail labels.
         /// </summary>
         private void messprotokollXtraReport_BeforePrint(object sender, PrintEventArgs e) {
-            XRChart chart = this.xrChart0;
             infotextxrLabel.Text = dinfo;
             nametextxrLabel.Text = dname;
             datumtextxrLabel.Text = ddatum;
